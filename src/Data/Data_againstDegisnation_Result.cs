@@ -1,0 +1,4 @@
+namespace TouchBaseWebAPI.Data {
+    public partial class Data_againstDegisnation_Result {
+    }
+}

@@ -1,0 +1,4 @@
+namespace TouchBaseWebAPI.Data {
+    public partial class GetmemDesignation_Details_Result {
+    }
+}

@@ -1,0 +1,4 @@
+namespace TouchBaseWebAPI.Data {
+    public partial class GetmemberDetail_Result {
+    }
+}

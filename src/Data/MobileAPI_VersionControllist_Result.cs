@@ -1,0 +1,6 @@
+namespace TouchBaseWebAPI.Data
+{
+    public partial class MobileAPI_VersionControllist_Result
+    {
+    }
+}

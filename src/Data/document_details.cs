@@ -1,0 +1,20 @@
+namespace TouchBaseWebAPI.Data
+{
+    using System;
+    
+    public partial class document_details
+    {
+        public int pk_document_details_id { get; set; }
+        public Nullable<int> fk_document_id { get; set; }
+        public Nullable<int> fk_member_master_profile_id { get; set; }
+        public Nullable<int> fk_sub_group_id { get; set; }
+        public Nullable<int> read_flag { get; set; }
+        public Nullable<int> created_by { get; set; }
+        public Nullable<System.DateTime> creation_date { get; set; }
+        public Nullable<int> modification_by { get; set; }
+        public System.DateTime modification_date { get; set; }
+        public Nullable<int> deleted_by { get; set; }
+        public Nullable<System.DateTime> deletion_date { get; set; }
+        public Nullable<int> isdeleted { get; set; }
+    }
+}

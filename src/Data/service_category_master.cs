@@ -1,0 +1,19 @@
+namespace TouchBaseWebAPI.Data
+{
+    using System;
+    
+    public partial class service_category_master
+    {
+        public int pk_category_id { get; set; }
+        public Nullable<int> fk_group_id { get; set; }
+        public Nullable<int> fk_module_id { get; set; }
+        public string category_name { get; set; }
+        public Nullable<int> created_by { get; set; }
+        public Nullable<System.DateTime> creation_date { get; set; }
+        public Nullable<int> modification_by { get; set; }
+        public System.DateTime modification_date { get; set; }
+        public Nullable<int> deleted_by { get; set; }
+        public Nullable<System.DateTime> deletion_date { get; set; }
+        public Nullable<sbyte> isdeleted { get; set; }
+    }
+}

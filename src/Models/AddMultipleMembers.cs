@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace TouchBaseWebAPI.Models
+{
+    public class AddMultipleMembers
+    {
+        public List<AddMember > newmembers { get; set; }
+    }
+}

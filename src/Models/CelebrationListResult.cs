@@ -1,0 +1,10 @@
+using System.Web;
+
+namespace TouchBaseWebAPI.Models
+{
+    public class CelebrationListResult
+    {
+        public CelebrationList CelebrationList { get; set; }
+             
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Web;
+using System.Web.Http;
+using TouchBaseWebAPI.Authentication;
+using TouchBaseWebAPI.Models;
+using TouchBaseWebAPI.MySqlDAL;
+using TouchBaseWebAPI.TouchbaseWebApiLogger;
+
+namespace TouchBaseWebAPI.Models
+{
+    public class List1
+    {
+        public string GroupID { get; set; }
+        public string ModuleID { get; set; }
+    }
+}
+
+namespace TouchBaseWebAPI.Controllers
+{
+    public class MaintainMemberLogsController : ApiController
+    {
+        [Authorize]
+        public Result MaintainMemberLogs(MaintainLog input)
+        {
+            Result result = new Result();
+            try
+            {
+                
+                MemberLogManager objUser = new MemberLogManager();
+                result = objUser.MaintainMemberLogs(input);
+
+                return result;
+            }
+            catch (Exception ex)
+            {
+                WebApiExceptionLogging.LogError(ex, "MaintainMemberLogs");
+                return result;
+            }
+        }
+    }
+}

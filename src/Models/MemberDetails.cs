@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace TouchBaseWebAPI.Models
+{
+    public class MemberDetails
+    {
+        public List<MemberDetailsDynamicField> MemberDetail { get; set; }
+    }
+}

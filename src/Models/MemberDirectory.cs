@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace TouchBaseWebAPI.Models
+{
+    public class MemberDirectory
+    {
+        public List<MemberListResult> newMembers { get; set; }
+        public List<MemberListResult> updatedMembers { get; set; }
+        public List<MemberListResult> deletedMembers { get; set; }
+    }
+}
