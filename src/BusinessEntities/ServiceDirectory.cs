@@ -350,11 +350,10 @@ namespace TouchBaseWebAPI.BusinessEntities
         {
             try
             {
-                // Only categoryList is filled on the returned object, from the category sync for
-                // the same search.
+                // The category sync and the directory sync for the same search.
                 ClsCompleteServiceDirectory complete = new ClsCompleteServiceDirectory();
                 complete.categoryList = GetCategoryListSync(search);
-                GetServiceDirectoryListSync(search);
+                complete.serviceDirectoryList = GetServiceDirectoryListSync(search);
                 return complete;
             }
             catch (Exception ex)

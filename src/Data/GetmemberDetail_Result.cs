@@ -1,4 +1,5 @@
 namespace TouchBaseWebAPI.Data {
     public partial class GetmemberDetail_Result {
+        public string MemberDetailsName { get; set; }
     }
 }

@@ -4,12 +4,24 @@ namespace TouchBaseWebAPI.Data
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
     using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.ModelConfiguration.Conventions;
     
-    public class belronor_production_testEntities : ObjectContext
+    public class belronor_production_testEntities : DbContext
     {
         public belronor_production_testEntities()
             : base("name=belronor_production_testEntities")
         {
+        }
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
+            modelBuilder.Types().Configure(c => c.HasKey(c.ClrType.GetProperties()[0].Name));
+        }
+
+        public virtual ObjectResult<T> ExecuteStoreQuery<T>(string commandText, params object[] parameters)
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteStoreQuery<T>(commandText, parameters);
         }
         public virtual DbSet<announcement_repeatdate> announcement_repeatdate { get; set; }
         public virtual DbSet<announcements_details> announcements_details { get; set; }

@@ -6,4 +6,8 @@ namespace TouchBaseWebAPI.Models
     {
         public List<AddMember > newmembers { get; set; }
     }
+
+    public class AddMember
+    {
+    }
 }

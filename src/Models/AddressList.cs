@@ -9,4 +9,8 @@ namespace TouchBaseWebAPI.Models
         public string isBusinessAddrVisible { get; set; }
         public List<AddressResult> addressResult { get; set; }
     }
+
+    public class AddressResult
+    {
+    }
 }

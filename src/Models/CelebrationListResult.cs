@@ -7,4 +7,8 @@ namespace TouchBaseWebAPI.Models
         public CelebrationList CelebrationList { get; set; }
              
     }
+
+    public class CelebrationList
+    {
+    }
 }

@@ -8,4 +8,8 @@ namespace TouchBaseWebAPI.Models
         public List<MemberListResult> updatedMembers { get; set; }
         public List<MemberListResult> deletedMembers { get; set; }
     }
+
+    public class MemberListResult
+    {
+    }
 }

@@ -13,4 +13,8 @@ namespace TouchBaseWebAPI.Models
         public string groupID { get; set; }
         public List<SearchFilters> GroupFilters { get; set; }
     }
+
+    public class SearchFilters
+    {
+    }
 }
