@@ -1,12 +1,12 @@
 # Stand-in for the mail server: an SMTP sink on 127.0.0.1 that prints each mail it receives
 # (sender, recipients, subject, decoded body) and delivers nothing. Needs Python 3.11 (smtpd).
+import warnings
+
+warnings.simplefilter("ignore")
 import asyncore
 import email
 import smtpd
 import sys
-import warnings
-
-warnings.simplefilter("ignore")
 
 
 class Sink(smtpd.SMTPServer):
