@@ -1,4 +1,6 @@
 using MySql.Data.MySqlClient;
+using System;
+using System.Linq;
 using TouchBaseWebAPI.Models;
 
 namespace TouchBaseWebAPI.TourchBaseDAL
@@ -38,12 +40,12 @@ namespace TouchBaseWebAPI.TourchBaseDAL
                             "@name", personal.member_name, "@mobile", personal.member_mobile_no, "@secondMobile", personal.secondry_mobile_no, "@mail", personal.member_email_id,
                             "@bloodGroup", personal.blood_Group, "@birth", personal.member_date_of_birth, "@wedding", personal.member_date_of_wedding, "@designation", personal.designation);
                     }
-                    foreach (var business in input.businessMemberDetails ?? new System.Collections.Generic.List<UpdateBusinessMemberDetail>())
+                    foreach (var business in input.businessMemberDetails ?? Enumerable.Empty<UpdateBusinessMemberDetail>())
                     {
                         Execute("update member_master_profile set BusinessName=coalesce(@businessName,BusinessName), member_buss_email=coalesce(@businessMail,member_buss_email), modification_date=now() where pk_member_master_profile_id=@profileID",
                             "@businessName", business.BusinessName, "@businessMail", business.member_buss_email);
                     }
-                    foreach (var family in input.familyMemberDetail ?? new System.Collections.Generic.List<UpdateFamilyMemberDetail>())
+                    foreach (var family in input.familyMemberDetail ?? Enumerable.Empty<UpdateFamilyMemberDetail>())
                     {
                         string values = "member_name=@name, member_relationship=@relationship, member_contact_no=@contact, member_date_of_birth=@birth, member_blood_group=@bloodGroup, EmailId=@mail, modification_date=now()";
                         Execute(string.IsNullOrEmpty(family.familyMemberId) || family.familyMemberId == "0"
@@ -52,11 +54,11 @@ namespace TouchBaseWebAPI.TourchBaseDAL
                             "@familyId", family.familyMemberId, "@name", family.member_name, "@relationship", family.member_relationship, "@contact", family.member_contact_no,
                             "@birth", family.member_date_of_birth, "@bloodGroup", family.member_blood_group, "@mail", family.EmailId);
                     }
-                    foreach (string familyId in (input.deletedFamilyMemberIds ?? "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
+                    foreach (string familyId in (input.deletedFamilyMemberIds ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         Execute("update member_family_master set isdeleted=1, deletion_date=now(), deleted_by=@profileID where pk_member_family_master_id=@familyId", "@familyId", familyId.Trim());
                     }
-                    foreach (var address in input.addressDetails ?? new System.Collections.Generic.List<UpdateAddressDetail>())
+                    foreach (var address in input.addressDetails ?? Enumerable.Empty<UpdateAddressDetail>())
                     {
                         string values = "Address_Type=@type, Address=@address, fk_city_id=@city, fk_state_id=@state, fk_country_id=@country, pincode=@pincode, phone_no=@phone, modified_on=now(), modified_by=@profileID";
                         Execute(string.IsNullOrEmpty(address.addressID) || address.addressID == "0"
@@ -65,7 +67,7 @@ namespace TouchBaseWebAPI.TourchBaseDAL
                             "@addressId", address.addressID, "@type", address.Address_Type, "@address", address.Address, "@city", address.fk_city_id, "@state", address.fk_state_id,
                             "@country", address.fk_country_id, "@pincode", address.pincode, "@phone", address.phone_no);
                     }
-                    foreach (var field in input.dynamicFields ?? new System.Collections.Generic.List<UpdateDynamicField>())
+                    foreach (var field in input.dynamicFields ?? Enumerable.Empty<UpdateDynamicField>())
                     {
                         Execute("update member_profile_dynamic_fields set fieldValue=@value, modification_date=now(), modified_by=@profileID where fk_MemberProfileID=@profileID and fk_DynamicFieldID=@fieldID;"
                             + "insert into member_profile_dynamic_fields (fk_MemberProfileID, fk_DynamicFieldID, fieldValue, creation_date, created_by, modification_date) select @profileID, @fieldID, @value, now(), @profileID, now() from dual where not exists (select 1 from member_profile_dynamic_fields where fk_MemberProfileID=@profileID and fk_DynamicFieldID=@fieldID)",
