@@ -1,10 +1,13 @@
 using MySql.Data.MySqlClient;
+using System;
 using System.Data;
 using System.Web;
 
 public sealed class SqlTransactions
 {
+    [ThreadStatic]
     private static MySqlConnection conn;
+    [ThreadStatic]
     private static MySqlTransaction MySqlTransaction;
 
     public SqlTransactions()
@@ -51,6 +54,7 @@ public sealed class SqlTransactions
         if (MySqlTransaction != null)
         {
             (MySqlTransaction).Dispose();
+            MySqlTransaction = null;
         }
 
         closeConnection();

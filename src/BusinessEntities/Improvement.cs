@@ -1,7 +1,7 @@
 /*
  * Wraps three stored procedures for improvement suggestions. Listing returns a raw DataSet through
- * MySqlHelper on GlobalVar.strAppConn, while details and creation go through the shared Entity
- * Framework context's ExecuteStoreQuery and map rows to model types. Details then turns each
+ * MySqlHelper on GlobalVar.strAppConn, while details and creation go through an Entity Framework
+ * context's ExecuteStoreQuery and map rows to model types. Details then turns each
  * stored image file name into a full URL built from the imgPath app setting and the requested
  * group ID. Creation fills missing optional values with defaults before calling the add procedure,
  * which yields at most one Imgname row.
@@ -20,10 +20,10 @@ namespace TouchBaseWebAPI.BusinessEntities
     public class Improvement
     {
         /// <summary>
-        /// Created once when the class is first used and shared by every call to
-        /// GetImprovementDetails and createImprovement.
+        /// A new context on each use, so that calls to GetImprovementDetails and createImprovement
+        /// running at the same time share none.
         /// </summary>
-        private static Data.belronor_production_testEntities _DBTouchbase = new Data.belronor_production_testEntities();
+        private static Data.belronor_production_testEntities _DBTouchbase => new Data.belronor_production_testEntities();
         /// <summary>
         /// The search text arrives separately from the ImprovementSearch fields; the five parameter
         /// names must match the procedure's parameters, and the DataSet holds whatever result sets

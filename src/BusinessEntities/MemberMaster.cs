@@ -59,7 +59,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         /// </summary>
         public static DataSet SaveMemberProfile(clsMemberProfile obj)
         {
-            string query = "update service_directory set remark=@remark where pk_service_id=@memberId; select pk_service_id, remark from service_directory where pk_service_id=@memberId";
+            string query = "update service_directory set remark=@remark where pk_service_id=@memberId and coalesce(isdeleted,0)=0; select pk_service_id, remark from service_directory where pk_service_id=@memberId";
             return MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.Text, query, new MySqlParameter("@remark", obj.remark), new MySqlParameter("@memberId", obj.MemberId));
         }
     }

@@ -1,6 +1,6 @@
 /*
  * Reads and writes a group's service directory in MySQL and shapes the results for the API. List
- * and detail calls run stored procedures through a single shared Entity Framework context and
+ * and detail calls run stored procedures through an Entity Framework context of their own and
  * rewrite stored image file names into full links under the configured imgPath. Sync calls run
  * stored procedures through MySqlHelper on GlobalVar.strAppConn and return raw DataSets, choosing
  * the procedure by whether a module id was given. New entries get a transaction number built from
@@ -18,17 +18,18 @@ using TouchBaseWebAPI.Data;
 using TouchBaseWebAPI.Models;
 using System.IO;
 using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
 
 namespace TouchBaseWebAPI.BusinessEntities
 {
     public class ServiceDirectory
     {
         /// <summary>
-        /// One static context instance, created once for the class and shared by every call that
-        /// uses ExecuteStoreQuery; the sync, status and search methods do not use it and open their
-        /// own connections through MySqlHelper.
+        /// A new context on each use, so that calls running at the same time share none; each call
+        /// that uses ExecuteStoreQuery takes one. The sync, status and search methods do not use it
+        /// and open their own connections through MySqlHelper.
         /// </summary>
-        private static belronor_production_testEntities _DBTouchbase = new belronor_production_testEntities();
+        private static belronor_production_testEntities _DBTouchbase => new belronor_production_testEntities();
 
         /// <summary>
         /// Get service directory list.
@@ -169,6 +170,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         /// </summary>
         /// <param name="service"></param>
         /// <returns></returns>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static Imgname createService(AddServiceDirectory service)
         {
             try
@@ -183,11 +185,11 @@ namespace TouchBaseWebAPI.BusinessEntities
 
                 if (DStransactionid.Tables[0].Rows.Count > 0)
                 {
-                    // Only the last four characters are read as the counter, so the date inside
+                    // What follows "AK" and the date is read as the counter, so the date inside
                     // the old id is ignored and the count does not restart each day; for example
-                    // "AK010120240041" gives 41 + 1 = 42. A non-numeric tail makes Convert.ToInt32
-                    // throw, and that exception is rethrown.
-                    int intval = Convert.ToInt32(DStransactionid.Tables[0].Rows[0][0].ToString().Substring(DStransactionid.Tables[0].Rows[0][0].ToString().Length - 4)) + 1;
+                    // "AK010120240041" gives 41 + 1 = 42 and "AK0101202410000" gives 10001. A
+                    // non-numeric tail makes Convert.ToInt32 throw, and that exception is rethrown.
+                    int intval = Convert.ToInt32(DStransactionid.Tables[0].Rows[0][0].ToString().Substring(10)) + 1;
                     // The branches pad the counter to four digits after "AK" and today's date as
                     // ddMMyyyy, so 42 becomes "0042"; from 10000 on the counter is appended
                     // unpadded and the id grows to five digits.

@@ -24,7 +24,7 @@ namespace TouchBaseWebAPI.Controllers
                 {
                     listAttendance.Add(new { data = responseAttendance[i] });
                 }
-                if (listAttendance != null)
+                if (listAttendance.Count > 0)
                 {
                     getAttendancepartList = new { status = "0", msg = "success", data = listAttendance };
                 }

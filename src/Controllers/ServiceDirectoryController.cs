@@ -10,6 +10,7 @@ using MySql.Data.MySqlClient;
 using System.Web;
 using TouchBaseWebAPI.BusinessEntities;
 using TouchBaseWebAPI.Models;
+using TouchBaseWebAPI.TouchbaseWebApiLogger;
 
 namespace TouchBaseWebAPI.Controllers
 {
@@ -99,7 +100,7 @@ namespace TouchBaseWebAPI.Controllers
         [HttpPost]
         public object AddServiceDirectory(AddServiceDirectory addservice)
         {
-            object data;
+            object data = null;
             int val = -1;
             try {
                 Imgname obj = BusinessEntities.ServiceDirectory.createService(addservice);
@@ -194,13 +195,21 @@ namespace TouchBaseWebAPI.Controllers
                     };
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                data = new
+                if (data != null)
                 {
-                    status = "1",
-                    message = "failed"
-                };
+                    // The request is stored and synced: it keeps its success, and the failed notice is logged.
+                    WebApiExceptionLogging.LogError(ex, "AddServiceDirectory");
+                }
+                else
+                {
+                    data = new
+                    {
+                        status = "1",
+                        message = "failed"
+                    };
+                }
             }
             return new { AddServiceDirectoryResult = data };
         }

@@ -42,6 +42,9 @@ namespace TouchBaseWebAPI.Tests
             var detail = Improvement.GetImprovementDetails(new ImprovementDetail { improvementID = id, grpID = "5", memberProfileID = "11" }).Single();
             Assert.Equal("Parking", detail.improvementTitle);
             Assert.Equal(System.Configuration.ConfigurationManager.AppSettings["imgPath"] + "Documents/Improvement/Group5/idea.png", detail.improvementImg);
+            var atOnce = Enumerable.Range(0, 16).AsParallel().WithDegreeOfParallelism(8)
+                .Select(i => Improvement.GetImprovementDetails(new ImprovementDetail { improvementID = id, grpID = "5", memberProfileID = "11" }).Single().improvementTitle);
+            Assert.All(atOnce, title => Assert.Equal("Parking", title));
 
             Improvement.createImprovement(new AddImprovement { improvementID = id, imprType = "1", improvementTitle = "Parking lot", memID = "10", grpID = "5", inputIDs = "11" });
             Assert.Equal("Parking lot", Improvement.GetImprovementDetails(new ImprovementDetail { improvementID = id, grpID = "5" }).Single().improvementTitle);

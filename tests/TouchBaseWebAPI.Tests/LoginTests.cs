@@ -43,6 +43,15 @@ namespace TouchBaseWebAPI.Tests
         }
 
         [Fact]
+        public void UserLoginAnswersWithTheOtpItSentForEveryNumber()
+        {
+            Sql("insert into main_member_master (pk_main_member_master_id, member_name, member_mobile, fk_country_id, isdeleted) values (3,'Dev','9988776655',1,0)");
+            string otp = (string)Post("Login/UserLogin", new { countryCode = "1", mobileNo = "9988776655" })["data"]["otpNumber"];
+            Assert.StartsWith(otp + " is your one time password", Sms().Single()["message"]);
+            Assert.Contains(otp, Body(Mails(1).Single()));
+        }
+
+        [Fact]
         public void UserLoginAbroadSendsTheCountryDialCode()
         {
             Post("Login/UserLogin", new { countryCode = "2", mobileNo = "5000000002" });

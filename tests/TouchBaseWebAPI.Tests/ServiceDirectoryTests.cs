@@ -45,6 +45,10 @@ namespace TouchBaseWebAPI.Tests
             Assert.Equal("Senior", (string)list[0]["rank"]);
             Assert.Equal(ImgPath + "Documents/servicedirectory/Group5/thumb/asha.jpg", (string)list[0]["image"]);
             Assert.Equal(ImgPath + "images/profile_pic.png", (string)list[1]["image"]);
+
+            var atOnce = Enumerable.Range(0, 16).AsParallel().WithDegreeOfParallelism(8)
+                .Select(i => (string)Post("ServiceDirectory/GetServiceDirectoryList", new { groupId = "5", moduleId = "7", updatedOn = "2023/06/01 00:00:00" })["ServiceDirectoryListResult"]["message"]);
+            Assert.All(atOnce, message => Assert.Equal("success", message));
         }
 
         [Fact]
@@ -95,6 +99,16 @@ namespace TouchBaseWebAPI.Tests
             Assert.Equal("Existing Employee", mail.Headers["Subject"]);
             Assert.Contains("Existing Content", Body(mail));
             Assert.Contains("Site Engineer", Body(mail));
+        }
+
+        [Fact]
+        public void ARequestStoredBeforeItsNoticeFailsStaysASuccessAndIsLogged()
+        {
+            // 9000000010 is the mobile of a deleted entry only: the member's mail finds no content.
+            var result = Post("ServiceDirectory/AddServiceDirectory", NewEntry("0", "9000000010"))["AddServiceDirectoryResult"];
+            Assert.Equal("success", (string)result["message"]);
+            Assert.Equal((string)result["transid"], Scalar("select transaction_id from service_directory_temp"));
+            Assert.Equal("AddServiceDirectory", Scalar("select excep_CurrentFunctionName from tbl_exceptoinlog"));
         }
 
         [Fact]

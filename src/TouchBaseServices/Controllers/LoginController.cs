@@ -77,7 +77,7 @@ namespace TouchBaseServices.Controllers
                         {
                             status = "0",
                             message = "success",
-                            otpNumber = "7777",
+                            otpNumber = strOTP,
                             userMasterID = ds
                         };
                     }
