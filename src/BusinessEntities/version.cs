@@ -10,7 +10,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         /// <summary>
         /// The app versions of the platform (Android or iOS) that Input.type names.
         /// </summary>
-        public static List<clsVersionList> getVesionList(clsVersionInput Input)
+        public static List<clsVersionList> getVersionList(clsVersionInput Input)
         {
             DataSet ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "MobileAPI_VersionControllist", new MySqlParameter("?p_type", Input.type));
             return GlobalFuns.DataTableToList<clsVersionList>(ds.Tables[0]);

@@ -14,7 +14,7 @@ namespace TouchBaseWebAPI.Controllers
             object Voutput;
             try
             {
-                List<clsVersionList> ListOutput = version.getVesionList(Input);
+                List<clsVersionList> ListOutput = version.getVersionList(Input);
                 if (ListOutput != null)
                 {
                     Voutput = new { status = "0", msg = "success", data = ListOutput };
