@@ -36,7 +36,7 @@ namespace TouchBaseWebAPI.Controllers
 
                 String str = "update tb_touchbase_members set last_profile_view_time= now(),profile_open_remark=@remark_text where pk_service_id=@mem_id;";
 
-                TouchBaseWebAPI.MySqlDAL.UtilityManager.ExeccuteQyery(str, CommandType.Text, spParam);
+                TouchBaseWebAPI.MySqlDAL.UtilityManager.ExecuteQuery(str, CommandType.Text, spParam);
                 return result;
             }
             catch (Exception ex)

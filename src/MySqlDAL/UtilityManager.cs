@@ -9,7 +9,7 @@ namespace TouchBaseWebAPI.MySqlDAL
         /// <summary>
         /// Runs a statement or procedure that returns no rows; returns the rows it changed.
         /// </summary>
-        public static int ExeccuteQyery(string query, CommandType commandType, MySqlParameter[] parameters)
+        public static int ExecuteQuery(string query, CommandType commandType, MySqlParameter[] parameters)
         {
             using (MySqlConnection connection = new MySqlConnection(GlobalVar.strAppConn))
             using (MySqlCommand command = new MySqlCommand(query, connection))

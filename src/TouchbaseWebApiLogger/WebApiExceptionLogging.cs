@@ -20,7 +20,7 @@ namespace TouchBaseWebAPI.TouchbaseWebApiLogger
             param[2] = new MySqlParameter("@innerException", ex.InnerException?.ToString());
             param[3] = new MySqlParameter("@message", ex.Message);
             param[4] = new MySqlParameter("@stackTrace", ex.StackTrace);
-            MySqlDAL.UtilityManager.ExeccuteQyery("insert into tbl_exceptoinlog (excep_CurrentPageName, excep_CurrentFunctionName, excep_InnerException, excep_Message, excep_StackTrace, excep_Recorddate) values (@pageName, @functionName, @innerException, @message, @stackTrace, now())", CommandType.Text, param);
+            MySqlDAL.UtilityManager.ExecuteQuery("insert into tbl_exceptoinlog (excep_CurrentPageName, excep_CurrentFunctionName, excep_InnerException, excep_Message, excep_StackTrace, excep_Recorddate) values (@pageName, @functionName, @innerException, @message, @stackTrace, now())", CommandType.Text, param);
         }
     }
 }
