@@ -26,10 +26,8 @@ namespace TouchBaseServices.Controllers
             try
             {
                 string strOTP = TouchBaseWebAPI.Models.GlobalFuns.CreateRandomPassword(4);
-                System.Data.DataSet ds = new System.Data.DataSet();
-
                 int country = int.Parse(user.countryCode);
-                ds = TouchBaseWebAPI.BusinessEntities.Login.GetMembersList(user);
+                System.Data.DataSet ds = TouchBaseWebAPI.BusinessEntities.Login.GetMembersList(user);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     if (user.countryCode == "1")
@@ -52,7 +50,7 @@ namespace TouchBaseServices.Controllers
                     else
                     {
                         var countryCode = _DBTouchbase.country_master.Where(e => e.country_master_id == country).Select(e => e.country_code).FirstOrDefault();
-                        var sendSMSTask = Task.Factory.StartNew(() => sendInternationalNationalOTP(user.mobileNo, strOTP, countryCode.ToString()));
+                        var sendSMSTask = Task.Factory.StartNew(() => sendInternationalOTP(user.mobileNo, strOTP, countryCode.ToString()));
                         if (ds != null)
                         {
                             string email = (string.IsNullOrEmpty(ds.Tables[0].Rows[0]["member_emailid"].ToString()) ? "connect@company.example" : "connect@company.example," + ds.Tables[0].Rows[0]["member_emailid"].ToString().Trim());
@@ -115,26 +113,26 @@ namespace TouchBaseServices.Controllers
         }
 
         [HttpPost]
-        public object EmailVerify(MemberInput obj)
+        public object EmailVerify(MemberInput member)
         {
-            object obj1;
+            object obj;
             try
             {
                 string otp = TouchBaseWebAPI.Models.GlobalFuns.CreateRandomPassword(4);
-                EsendMail(obj.MailId, otp);
+                EsendMail(member.MailId, otp);
 
-                obj1 = new { status = "0", message = "success", osNumber = otp };
+                obj = new { status = "0", message = "success", osNumber = otp };
 
 
             }
             catch (Exception ex)
             {
-                obj1 = new { status = "1", message = "failed", masterUID = 0, otpNumber = ex.Message.ToString() };
+                obj = new { status = "1", message = "failed", masterUID = 0, otpNumber = ex.Message.ToString() };
 
             }
             return new 
             {
-                data= obj1
+                data= obj
             };
         }
 
@@ -176,9 +174,9 @@ namespace TouchBaseServices.Controllers
             emailSts = "true";
             return emailSts;
         }
-        private string sendInternationalNationalOTP(string mobile, string otp, string countyCode)
+        private string sendInternationalOTP(string mobile, string otp, string countryCode)
         {
-            GlobalFuns.SendSMSInternational(mobile, otp + " is your one time password(OTP). Please enter the OTP to proceed. Thank you.", countyCode);
+            GlobalFuns.SendSMSInternational(mobile, otp + " is your one time password(OTP). Please enter the OTP to proceed. Thank you.", countryCode);
 
 
             string emailSts;
@@ -250,13 +248,13 @@ namespace TouchBaseServices.Controllers
         public object GetMemberDetails(UserLogin user)
         {
             object obj;
-            List<object> OffTax1 = new List<object>();
+            List<object> members = new List<object>();
             try
             {
                 List<UserLogin> memberDetails = TouchBaseWebAPI.BusinessEntities.MemberMaster.GetMemberDetails(user.masterUID);
                 for (int i = 0; i < memberDetails.Count; i++)
                 {
-                    OffTax1.Add(new
+                    members.Add(new
                     {
                         member = memberDetails[i]
                     });
@@ -268,7 +266,7 @@ namespace TouchBaseServices.Controllers
                     {
                         status = "0",
                         message = "sucess",   
-                        data = OffTax1
+                        data = members
                     };
                 }
                 else
@@ -289,7 +287,6 @@ namespace TouchBaseServices.Controllers
         [HttpPost]
         public object GetExistingMemberDetails(UserLogin user)
         {
-            List<object> OffTax1 = new List<object>();
             object obj;
             try
             {
