@@ -51,8 +51,8 @@ namespace TouchBaseWebAPI.BusinessEntities
               
                 // ToList loads all rows first, so the loop below can overwrite each item's image
                 // field before the list is returned.
-                var imgName = _DBTouchbase.ExecuteStoreQuery<ServiceDirectoryList>("CALL V6_USPGetServiceDirectoryList(?grpId,?moduleId,?updateOn)", param).ToList();
-                foreach(var img in imgName)
+                var serviceList = _DBTouchbase.ExecuteStoreQuery<ServiceDirectoryList>("CALL V6_USPGetServiceDirectoryList(?grpId,?moduleId,?updateOn)", param).ToList();
+                foreach(var img in serviceList)
                 {
                     // A stored name becomes a thumbnail link, for example group 12 and image
                     // "a.jpg" give imgPath + "Documents/servicedirectory/Group12/thumb/a.jpg"; a
@@ -71,7 +71,7 @@ namespace TouchBaseWebAPI.BusinessEntities
                   
 
                 }
-                return imgName;
+                return serviceList;
             }
             catch (Exception ex)
             {
@@ -241,7 +241,7 @@ namespace TouchBaseWebAPI.BusinessEntities
                 MySqlParameter pstate = new MySqlParameter("?p_state", string.IsNullOrEmpty(service.state) ? "" : service.state);
                 MySqlParameter pzipCode = new MySqlParameter("?p_zipcode", string.IsNullOrEmpty(service.postalcode) ? "" : service.postalcode);
                 // The website argument is always an empty string, whatever the request holds.
-                MySqlParameter pwebsite = new MySqlParameter("?p_website", string.IsNullOrEmpty("") ? "" : "");
+                MySqlParameter pwebsite = new MySqlParameter("?p_website", "");
                 MySqlParameter psubcatId = new MySqlParameter("?p_category", string.IsNullOrEmpty(service.subcategoryId) ? "0" : service.subcategoryId);
 
                 MySqlParameter pcountryCode3 = new MySqlParameter("?p_country_code3", string.IsNullOrEmpty(service.countryCode3) ? "" : service.countryCode3);
@@ -371,21 +371,20 @@ namespace TouchBaseWebAPI.BusinessEntities
         /// </summary>
         public static string GetReqStatusInfo(string MobileNo)
         {
-            string Strquery = "";
-            Strquery = "SELECT pk_service_id FROM service_directory_temp where status=0 and mobile_no3=@MobileNo";
+            string Strquery = "SELECT pk_service_id FROM service_directory_temp where status=0 and mobile_no3=@MobileNo";
             try
             {
                 MySqlParameter pMobileNo = new MySqlParameter("@MobileNo", MobileNo);
                 // ExecuteScalar gives the first column of the first row, or null when nothing
                 // matches; Convert.ToString turns null into "", which leads to "0".
-                string ssstatus = Convert.ToString(MySqlHelper.ExecuteScalar(GlobalVar.strAppConn, CommandType.Text, Strquery, pMobileNo));
-                if (!string.IsNullOrEmpty(ssstatus))
+                string status = Convert.ToString(MySqlHelper.ExecuteScalar(GlobalVar.strAppConn, CommandType.Text, Strquery, pMobileNo));
+                if (!string.IsNullOrEmpty(status))
                 {
-                    ssstatus = "1";
+                    status = "1";
                 }
-                else { ssstatus = "0"; }
+                else { status = "0"; }
 
-                return ssstatus;
+                return status;
             }
             catch
             {

@@ -397,10 +397,10 @@ namespace TouchBaseWebAPI.Controllers
             List<object> o = new List<object>();
             try
             {
-                List<ServiceCategoryList> serivce = BusinessEntities.ServiceDirectory.GetServiceDirCategoriesList(service);
-                for (int j = 0; j < serivce.Count; j++)
+                List<ServiceCategoryList> categories = BusinessEntities.ServiceDirectory.GetServiceDirCategoriesList(service);
+                for (int j = 0; j < categories.Count; j++)
                 {
-                    o.Add(serivce[j]);
+                    o.Add(categories[j]);
                 }
                 
                 if (o != null)
@@ -437,14 +437,14 @@ namespace TouchBaseWebAPI.Controllers
             object data;
             try
             {
-                string laccode = BusinessEntities.ServiceDirectory.GetReqStatusInfo(MobileNo);
-                if (laccode != null)
+                string reqStatus = BusinessEntities.ServiceDirectory.GetReqStatusInfo(MobileNo);
+                if (reqStatus != null)
                 {
                     data = new
                     {
                         status = "0",
                         message = "success",
-                        statusMessage = laccode
+                        statusMessage = reqStatus
                     };
                 }
                 else
@@ -471,14 +471,14 @@ namespace TouchBaseWebAPI.Controllers
             object data = null;
             try
             {
-                DataSet laccode = BusinessEntities.ServiceDirectory.AskCenter(obj);
-                if (laccode != null)
+                DataSet contacts = BusinessEntities.ServiceDirectory.AskCenter(obj);
+                if (contacts != null)
                 {
                     data = new
                     {
                         status = "0",
                         message = "Success",
-                        table = laccode
+                        table = contacts
                     };
                 }
                 else { data = new { status = "0", message = "Failed" }; }
