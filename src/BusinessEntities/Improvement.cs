@@ -53,12 +53,12 @@ namespace TouchBaseWebAPI.BusinessEntities
             {
                 MySqlParameter imprID = new MySqlParameter("?imprID", imp.improvementID);
                 MySqlParameter grpID = new MySqlParameter("?grpID", imp.grpID);
-                MySqlParameter memberProfileID = new MySqlParameter("?memberProfileID", imp.memberProfileID); ;
+                MySqlParameter memberProfileID = new MySqlParameter("?memberProfileID", imp.memberProfileID);
                 // The placeholders in the CALL text are bound by name to the three parameters;
                 // ToList materialises the rows so their image values can be rewritten before
                 // returning.
-                List<ImprovementList> Li = _DBTouchbase.ExecuteStoreQuery<ImprovementList>("CALL V4_USPGetImprovementDetails(?imprID,?grpID,?memberProfileID)", imprID, grpID, memberProfileID).ToList();
-                foreach (ImprovementList obj in Li)
+                List<ImprovementList> improvements = _DBTouchbase.ExecuteStoreQuery<ImprovementList>("CALL V4_USPGetImprovementDetails(?imprID,?grpID,?memberProfileID)", imprID, grpID, memberProfileID).ToList();
+                foreach (ImprovementList obj in improvements)
                 {
                     // Rows with a null or empty image keep that value; otherwise a file "a.jpg"
                     // requested for group 12 becomes imgPath +
@@ -72,7 +72,7 @@ namespace TouchBaseWebAPI.BusinessEntities
                         obj.improvementImg = link + imgName;
                     }
                 }
-                return Li;
+                return improvements;
             }
             catch (Exception ex)
             {
