@@ -8,7 +8,7 @@ public sealed class SqlTransactions
     [ThreadStatic]
     private static MySqlConnection conn;
     [ThreadStatic]
-    private static MySqlTransaction MySqlTransaction;
+    private static MySqlTransaction transaction;
 
     public SqlTransactions()
     {
@@ -26,35 +26,35 @@ public sealed class SqlTransactions
     public static MySqlTransaction BeginTransaction(string connectionString)
     {
         conn = GetConnection(connectionString);
-        MySqlTransaction = null;
+        transaction = null;
         conn.Open();
-        MySqlTransaction = conn.BeginTransaction();
-        return MySqlTransaction;
+        transaction = conn.BeginTransaction();
+        return transaction;
     }
 
     public static MySqlTransaction GetTransaction(string connectionString)
     {
-        if (MySqlTransaction == null)
+        if (transaction == null)
         {
             conn = GetConnection(connectionString);
             conn.Open();
-            MySqlTransaction = conn.BeginTransaction();
+            transaction = conn.BeginTransaction();
         }
-        return MySqlTransaction;
+        return transaction;
     }
 
     public static void CommitTransaction()
     {
-        MySqlTransaction.Commit();
+        transaction.Commit();
         DisposeTransaction();
     }
 
     private static void DisposeTransaction()
     {
-        if (MySqlTransaction != null)
+        if (transaction != null)
         {
-            (MySqlTransaction).Dispose();
-            MySqlTransaction = null;
+            transaction.Dispose();
+            transaction = null;
         }
 
         closeConnection();
@@ -62,16 +62,16 @@ public sealed class SqlTransactions
 
     public static void RollbackTransaction()
     {
-        if (MySqlTransaction != null)
+        if (transaction != null)
         {
-            (MySqlTransaction).Rollback();
+            transaction.Rollback();
         }
         DisposeTransaction();
     }
 
     public static void closeConnection()
     {
-        if ((conn != null && conn.State == ConnectionState.Open))
+        if (conn != null && conn.State == ConnectionState.Open)
         {
             conn.Close();
         }
