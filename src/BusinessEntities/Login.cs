@@ -72,7 +72,6 @@ namespace TouchBaseWebAPI.BusinessEntities
 
         public static DataSet GetMembersList(UserLogin user)
         {
-            DataSet ds = new DataSet();
             try
             {
 

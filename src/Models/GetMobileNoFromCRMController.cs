@@ -26,8 +26,7 @@ namespace TouchBaseWebAPI.Controllers
         public async Task<MemberList> GetMobileNoFromCRM(MemberInput memberdetails)
         {
             TouchBaseWebAPI.TourchBaseDAL.CreateMemberManager createmgr = new TouchBaseWebAPI.TourchBaseDAL.CreateMemberManager();
-            MemberList result = new MemberList();
-            result = await createmgr.GetMemberDetailsPersonalInfo_async(memberdetails.Name, memberdetails.MobileNo, memberdetails.MailId);
+            MemberList result = await createmgr.GetMemberDetailsPersonalInfo_async(memberdetails.Name, memberdetails.MobileNo, memberdetails.MailId);
             return result;
         }
     }

@@ -26,8 +26,8 @@ namespace TouchBaseWebAPI.Controllers
             try
             {
                 
-                MemberLogManager objUser = new MemberLogManager();
-                result = objUser.MaintainMemberLogs(input);
+                MemberLogManager logManager = new MemberLogManager();
+                result = logManager.MaintainMemberLogs(input);
 
                 return result;
             }

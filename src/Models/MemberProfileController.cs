@@ -24,8 +24,6 @@ namespace TouchBaseWebAPI.Controllers
         {
             try
             {
-                DataSet ds;
-
                 Result result = new Result();
 
                 MySql.Data.MySqlClient.MySqlParameter[] spParam = new MySql.Data.MySqlClient.MySqlParameter[2];
