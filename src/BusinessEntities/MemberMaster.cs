@@ -31,10 +31,10 @@ namespace TouchBaseWebAPI.BusinessEntities
             return MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.Text, query).Tables[0];
         }
 
-        public static List<ProfessionList> GetCategoryList(List1 lst)
+        public static List<ProfessionList> GetCategoryList(SubCategoryListInput input)
         {
             string query = "select pk_category_id as ID, category_name as Name from service_category_master where fk_group_id=@groupId and fk_module_id=@moduleId and coalesce(isdeleted,0)=0 order by category_name";
-            DataSet ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.Text, query, new MySqlParameter("@groupId", lst.GroupID), new MySqlParameter("@moduleId", lst.ModuleID));
+            DataSet ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.Text, query, new MySqlParameter("@groupId", input.GroupID), new MySqlParameter("@moduleId", input.ModuleID));
             return GlobalFuns.DataTableToList<ProfessionList>(ds.Tables[0]);
         }
 

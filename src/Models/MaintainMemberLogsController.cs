@@ -8,7 +8,7 @@ using TouchBaseWebAPI.TouchbaseWebApiLogger;
 
 namespace TouchBaseWebAPI.Models
 {
-    public class List1
+    public class SubCategoryListInput
     {
         public string GroupID { get; set; }
         public string ModuleID { get; set; }

@@ -378,12 +378,12 @@ namespace TouchBaseServices.Controllers
         }
 
         [HttpPost]
-        public object GetSubCategoryList(List1 lst)
+        public object GetSubCategoryList(SubCategoryListInput input)
         {
             object obj;
             try
             {
-                List<ProfessionList> types = TouchBaseWebAPI.BusinessEntities.MemberMaster.GetCategoryList(lst);
+                List<ProfessionList> types = TouchBaseWebAPI.BusinessEntities.MemberMaster.GetCategoryList(input);
                 if (types != null)
                 {
                     obj = new
