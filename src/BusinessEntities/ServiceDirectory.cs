@@ -88,7 +88,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         {
             try
             {
-                DataSet excelSet = new DataSet();
+                DataSet ds = new DataSet();
                 // A non-empty module id syncs only that module through
                 // V6_USPGetServiceDirectoryListSync1; a null or empty one returns the whole
                 // group's directory through V6_USPGetCompleteServiceDirectory.
@@ -104,7 +104,7 @@ namespace TouchBaseWebAPI.BusinessEntities
 
                     // Every table the procedure returns is handed back as it is, with no image
                     // links rewritten, unlike GetServiceDirectoryList.
-                    excelSet = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetServiceDirectoryListSync1", param);
+                    ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetServiceDirectoryListSync1", param);
                 }
                 else
                 {
@@ -112,10 +112,10 @@ namespace TouchBaseWebAPI.BusinessEntities
                     param[0] = new MySqlParameter("@grpId", search.groupId);
                     param[1] = new MySqlParameter("@updateOn", search.updatedOn == "1970/01/01 00:00:00" ? Convert.ToString(ConfigurationManager.AppSettings["releaseDate"]) : search.updatedOn);
 
-                    excelSet = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetCompleteServiceDirectory", param);
+                    ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetCompleteServiceDirectory", param);
                 }
                
-                return excelSet;
+                return ds;
             }
             catch (Exception ex)
             {
@@ -304,7 +304,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         {
             try
             {
-                DataSet excelSet = new DataSet();
+                DataSet ds = new DataSet();
                
                 // Same selection as the directory sync: a module id picks the per-module category
                 // procedure, none picks the complete category list for the group. The releaseDate
@@ -316,7 +316,7 @@ namespace TouchBaseWebAPI.BusinessEntities
                     param[1] = new MySqlParameter("@moduleId", search.moduleId);
                     param[2] = new MySqlParameter("@updateOn", search.updatedOn == "1970/01/01 00:00:00" ? Convert.ToString(ConfigurationManager.AppSettings["releaseDate"]) : search.updatedOn);
 
-                    excelSet = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetCategoryListSync", param);
+                    ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetCategoryListSync", param);
                 }
                 else
                 {
@@ -324,11 +324,11 @@ namespace TouchBaseWebAPI.BusinessEntities
                     param[0] = new MySqlParameter("@grpId", search.groupId);
                     param[1] = new MySqlParameter("@updateOn", search.updatedOn == "1970/01/01 00:00:00" ? Convert.ToString(ConfigurationManager.AppSettings["releaseDate"]) : search.updatedOn);
 
-                    excelSet = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPCompleteCategoryListSync", param);
+                    ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPCompleteCategoryListSync", param);
 
                 }
                 //For Category
-                System.Data.DataTable dtCategory = excelSet.Tables[0];
+                System.Data.DataTable dtCategory = ds.Tables[0];
                 // Only the first returned table is read; when it has no rows the result holds an
                 // empty list rather than null.
                 List<ClsCategory> scategory = new List<ClsCategory>();
@@ -403,7 +403,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         {
             try
             {
-                DataSet excelSet = new DataSet();
+                DataSet ds = new DataSet();
 
                 if (!string.IsNullOrEmpty(search.moduleId))
                 {
@@ -414,7 +414,7 @@ namespace TouchBaseWebAPI.BusinessEntities
                     // for the releaseDate setting.
                     param[2] = new MySqlParameter("@updateOn", search.updatedOn == "1970/01/01 00:00:00" ? Convert.ToString(ConfigurationManager.AppSettings["releaseDate"]) : search.updatedOn);
                     param[3] = new MySqlParameter("@categoryid", search.categoryid);
-                    excelSet = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetServiceDirectoryforAndroid", param);
+                    ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetServiceDirectoryforAndroid", param);
                 }
                 else
                 {
@@ -422,9 +422,9 @@ namespace TouchBaseWebAPI.BusinessEntities
                     param[0] = new MySqlParameter("@grpId", search.groupId);
                     param[1] = new MySqlParameter("@updateOn", search.updatedOn == "1970/01/01 00:00:00" ? Convert.ToString(ConfigurationManager.AppSettings["releaseDate"]) : search.updatedOn);
 
-                    excelSet = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetCompleteServiceDirectory", param);
+                    ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_USPGetCompleteServiceDirectory", param);
                 }
-                return excelSet;
+                return ds;
             }
             catch (Exception ex)
             {
@@ -435,15 +435,15 @@ namespace TouchBaseWebAPI.BusinessEntities
         {
             // The DataSet is created outside the try, so the return after the catch always has an
             // object to hand back.
-            DataSet excelSet = new DataSet();
+            DataSet ds = new DataSet();
             MySqlParameter[] param = new MySqlParameter[5];
             // Each space in the search text becomes "%", so "city hospital" is sent as
             // "city%hospital"; null or empty text is sent as "".
             param[0] = new MySqlParameter("@contant", string.IsNullOrEmpty(obj.contant_search) ? "" : obj.contant_search.Replace(" ","%"));
             try
             {
-                excelSet = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_AskCenterSearch", param);
-                foreach(DataRow dtrow in excelSet.Tables[0].Rows)
+                ds = MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, CommandType.StoredProcedure, "V6_AskCenterSearch", param);
+                foreach(DataRow dtrow in ds.Tables[0].Rows)
                 {
                     // The Telephone value is split on commas and each trimmed piece is written to
                     // phone0, phone1 and so on; for example "123, 456" gives phone0 "123" and
@@ -462,7 +462,7 @@ namespace TouchBaseWebAPI.BusinessEntities
             {
                 throw ex;
             }
-            return excelSet;
+            return ds;
            
         }
       

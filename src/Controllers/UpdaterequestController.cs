@@ -96,28 +96,28 @@ namespace TouchBaseWebAPI.Controllers
                 DataSet saveprofile = MemberMaster.SaveMemberProfile(obj);
                 if (saveprofile != null)
                 {
-                    string promotionDetails = "select sd.pk_service_id ,sd.member_name,dm.keywords, sd.mobile_no1 as Teleno , sd.mobile_no3 as Mobileno ,coalesce(sd.email,'') as email , dm.city , sm.state_name as state , dm.address , dm.zipcode ,sd.remark " +
+                    string memberQuery = "select sd.pk_service_id ,sd.member_name,dm.keywords, sd.mobile_no1 as Teleno , sd.mobile_no3 as Mobileno ,coalesce(sd.email,'') as email , dm.city , sm.state_name as state , dm.address , dm.zipcode ,sd.remark " +
                        "from service_directory sd " +
                                     "left join service_directory_details sdd on sdd.fk_service_directory = sd.pk_service_id " +
                                     "left join degisnation_master_details dm on dm.pk_degisnation_id = sdd.fk_designation " +
                                     "left join states_master sm on sm.pk_state_code = dm.state " +
                                     "where coalesce(sd.isdeleted ,0)= 0 and coalesce(sdd.isdeleted ,0)= 0 and coalesce(dm.isdeleted ,0)= 0 and sd.pk_service_id = @memberId; ";
 
-                    DataSet memberemailIDname = MySql.Data.MySqlClient.MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, promotionDetails, new MySqlParameter("@memberId", obj.MemberId));
-                    string mname = memberemailIDname.Tables[0].Rows[0]["member_name"].ToString();
-                    string mnumber = memberemailIDname.Tables[0].Rows[0]["Mobileno"].ToString();
-                    string memberemailid = memberemailIDname.Tables[0].Rows[0]["email"].ToString();
-                    string remarks = memberemailIDname.Tables[0].Rows[0]["remark"].ToString();
+                    DataSet memberDetails = MySql.Data.MySqlClient.MySqlHelper.ExecuteDataset(GlobalVar.strAppConn, memberQuery, new MySqlParameter("@memberId", obj.MemberId));
+                    string mname = memberDetails.Tables[0].Rows[0]["member_name"].ToString();
+                    string mnumber = memberDetails.Tables[0].Rows[0]["Mobileno"].ToString();
+                    string memberemailid = memberDetails.Tables[0].Rows[0]["email"].ToString();
+                    string remarks = memberDetails.Tables[0].Rows[0]["remark"].ToString();
 
                     if (string.IsNullOrWhiteSpace(memberemailid))
                     {
                         GlobalFuns.SendEmail(System.Configuration.ConfigurationManager.AppSettings["frommail"].ToString(), 
-                            "profile-admin@mail.example, support@mail.example", "User -  My Profile Update Request", mailbody(memberemailIDname.Tables[0], mname,  mnumber,  memberemailid,  remarks));
+                            "profile-admin@mail.example, support@mail.example", "User -  My Profile Update Request", mailbody(memberDetails.Tables[0], mname,  mnumber,  memberemailid,  remarks));
                     }
                     else
                     {
                         GlobalFuns.SendEmail(System.Configuration.ConfigurationManager.AppSettings["frommail"].ToString()
-                            , "profile-admin@mail.example, support@mail.example," + memberemailid, "User -  My Profile Update Request", mailbody(memberemailIDname.Tables[0], mname, mnumber, memberemailid, remarks));
+                            , "profile-admin@mail.example, support@mail.example," + memberemailid, "User -  My Profile Update Request", mailbody(memberDetails.Tables[0], mname, mnumber, memberemailid, remarks));
                     }
 
                     return new { status = "0", msg = "Success", data = saveprofile };
