@@ -88,7 +88,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         {
             try
             {
-                DataSet ds = new DataSet();
+                DataSet ds;
                 // A non-empty module id syncs only that module through
                 // V6_USPGetServiceDirectoryListSync1; a null or empty one returns the whole
                 // group's directory through V6_USPGetCompleteServiceDirectory.
@@ -304,7 +304,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         {
             try
             {
-                DataSet ds = new DataSet();
+                DataSet ds;
                
                 // Same selection as the directory sync: a module id picks the per-module category
                 // procedure, none picks the complete category list for the group. The releaseDate
@@ -403,7 +403,7 @@ namespace TouchBaseWebAPI.BusinessEntities
         {
             try
             {
-                DataSet ds = new DataSet();
+                DataSet ds;
 
                 if (!string.IsNullOrEmpty(search.moduleId))
                 {
